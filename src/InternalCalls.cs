@@ -352,13 +352,13 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe object LocationService_Get_Custom_PropLastData(object self)
         {
-            UnityEngine.LocationInfo gcHandle_;
+            UnityEngine.LocationInfo lastData;
             long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(self);
             // The struct's own address is passed first and the handle for self second, the reverse
             // of most calls here. Keep this argument order matching the native signature.
-            PInvokeCalls.LocationService_Get_Custom_PropLastData((IntPtr)(&gcHandle_), gchandle);
+            PInvokeCalls.LocationService_Get_Custom_PropLastData((IntPtr)(&lastData), gchandle);
             WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
-            return gcHandle_;
+            return lastData;
         }
 		
 		public static void LocationService_CUSTOM_Start(object self, float desiredAccuracyInMeters, float updateDistanceInMeters)
