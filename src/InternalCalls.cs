@@ -30,8 +30,8 @@ namespace UnityEngineProxy
         /// </summary>
         public static unsafe bool Animation_CUSTOM_Play(object self, string animation, int mode)
         {
-            fixed (char* animation2 = animation)
-                return PInvokeCalls.Animation_CUSTOM_Play(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animation2, mode);
+            fixed (char* animationPtr = animation)
+                return PInvokeCalls.Animation_CUSTOM_Play(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animationPtr, mode);
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace UnityEngineProxy
 
         public static unsafe object Animation_CUSTOM_CrossFadeQueued(object self, string animation, float fadeLength, int queue, int mode)
         {
-            fixed (char* animation2 = animation)
-                return WinRTBridge.GCHandledObjects.GCHandleToObject(PInvokeCalls.Animation_CUSTOM_CrossFadeQueued(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animation2, fadeLength, queue, mode));
+            fixed (char* animationPtr = animation)
+                return WinRTBridge.GCHandledObjects.GCHandleToObject(PInvokeCalls.Animation_CUSTOM_CrossFadeQueued(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animationPtr, fadeLength, queue, mode));
         }
 		
 		public static object Camera_CUSTOM_INTERNAL_CALL_RaycastTry2D(object self, IntPtr ray, float distance, int layerMask)
@@ -70,14 +70,14 @@ namespace UnityEngineProxy
 		
 		public static unsafe void ComputeShader_CUSTOM_SetFloat(object self, string name, float val)
         {
-            fixed (char* name2 = name)
-                PInvokeCalls.ComputeShader_CUSTOM_SetFloat(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)name2, val);
+            fixed (char* namePtr = name)
+                PInvokeCalls.ComputeShader_CUSTOM_SetFloat(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)namePtr, val);
         }
 		
 		public static unsafe void MonoBehaviour_CUSTOM_Invoke(object self, string methodName, float time)
         {
-            fixed (char* methodName2 = methodName)
-                PInvokeCalls.MonoBehaviour_CUSTOM_Invoke(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, time);
+            fixed (char* methodNamePtr = methodName)
+                PInvokeCalls.MonoBehaviour_CUSTOM_Invoke(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, time);
         }
 		
 		public static void Transform_CUSTOM_INTERNAL_CALL_RotateAroundInternal(object self, IntPtr axis, float angle)
@@ -121,8 +121,8 @@ namespace UnityEngineProxy
 		
 		public static unsafe void Animator_CUSTOM_SetFloatString(object self, string name, float paramValue)
         {
-            fixed (char* name2 = name)
-                PInvokeCalls.Animator_CUSTOM_SetFloatString(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)name2, paramValue);
+            fixed (char* namePtr = name)
+                PInvokeCalls.Animator_CUSTOM_SetFloatString(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)namePtr, paramValue);
         }
 		
 		/// <summary>
@@ -132,29 +132,29 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe void Tile_CUSTOM_PeriodicUpdate(string tileId, string uri, float interval)
         {
-            fixed (char* tileId2 = tileId)
-                fixed (char* uri2 = uri)
-                    PInvokeCalls.Tile_CUSTOM_PeriodicUpdate((IntPtr)tileId2, (IntPtr)uri2, interval);
+            fixed (char* tileIdPtr = tileId)
+                fixed (char* uriPtr = uri)
+                    PInvokeCalls.Tile_CUSTOM_PeriodicUpdate((IntPtr)tileIdPtr, (IntPtr)uriPtr, interval);
         }
 		
 		public static unsafe void Tile_CUSTOM_PeriodicBadgeUpdate(string tileId, string uri, float interval)
         {
-            fixed (char* tileId2 = tileId)
-                fixed (char* uri2 = uri)
-                    PInvokeCalls.Tile_CUSTOM_PeriodicBadgeUpdate((IntPtr)tileId2, (IntPtr)uri2, interval);
+            fixed (char* tileIdPtr = tileId)
+                fixed (char* uriPtr = uri)
+                    PInvokeCalls.Tile_CUSTOM_PeriodicBadgeUpdate((IntPtr)tileIdPtr, (IntPtr)uriPtr, interval);
         }
 		
 		public static unsafe void ComputeShader_CUSTOM_SetTexture(object self, int kernelIndex, string name, object texture)
         {
-            fixed (char* name2 = name)
-                PInvokeCalls.ComputeShader_CUSTOM_SetTexture(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)name2, texture != null ? ((UnityEngine.Object)texture).m_CachedPtr : IntPtr.Zero);
+            fixed (char* namePtr = name)
+                PInvokeCalls.ComputeShader_CUSTOM_SetTexture(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)namePtr, texture != null ? ((UnityEngine.Object)texture).m_CachedPtr : IntPtr.Zero);
         }
 		
 		public static unsafe void ComputeShader_CUSTOM_SetTextureFromGlobal(object self, int kernelIndex, string name, string globalTextureName)
         {
-            fixed (char* name2 = name)
-                fixed (char* globalTextureName2 = globalTextureName)
-                    PInvokeCalls.ComputeShader_CUSTOM_SetTextureFromGlobal(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)name2, (IntPtr)globalTextureName2);
+            fixed (char* namePtr = name)
+                fixed (char* globalTextureNamePtr = globalTextureName)
+                    PInvokeCalls.ComputeShader_CUSTOM_SetTextureFromGlobal(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)namePtr, (IntPtr)globalTextureNamePtr);
         }
 		
 		public static void PolygonCollider2D_CUSTOM_INTERNAL_CALL_CreatePrimitive(object self, int sides, IntPtr scale, IntPtr offset)
@@ -173,9 +173,9 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe void ComputeShader_CUSTOM_SetBuffer(object self, int kernelIndex, string name, object buffer)
         {
-            fixed (char* name2 = name) {
+            fixed (char* namePtr = name) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(buffer);
-                PInvokeCalls.ComputeShader_CUSTOM_SetBuffer(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)name2, gchandle);
+                PInvokeCalls.ComputeShader_CUSTOM_SetBuffer(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, kernelIndex, (IntPtr)namePtr, gchandle);
                 // Free only after the native call. If the handle were freed first, the native side
                 // would receive an id that no longer resolves to the buffer.
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
@@ -266,9 +266,9 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe void DebugLogHandler_CUSTOM_Internal_Log(int level, string msg, object obj)
         {
-            fixed (char* msg2 = msg) {
+            fixed (char* msgPtr = msg) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(obj);
-                PInvokeCalls.DebugLogHandler_CUSTOM_Internal_Log(level, (IntPtr)msg2, gchandle);
+                PInvokeCalls.DebugLogHandler_CUSTOM_Internal_Log(level, (IntPtr)msgPtr, gchandle);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
@@ -289,14 +289,14 @@ namespace UnityEngineProxy
 		
 		public static unsafe void MonoBehaviour_CUSTOM_InvokeRepeating(object self, string methodName, float time, float repeatRate)
         {
-            fixed (char* methodName2 = methodName)
-                PInvokeCalls.MonoBehaviour_CUSTOM_InvokeRepeating(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, time, repeatRate);
+            fixed (char* methodNamePtr = methodName)
+                PInvokeCalls.MonoBehaviour_CUSTOM_InvokeRepeating(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, time, repeatRate);
         }
 		
 		public static unsafe void Animation_CUSTOM_Blend(object self, string animation, float targetWeight, float fadeLength)
         {
-            fixed (char* animation2 = animation)
-                PInvokeCalls.Animation_CUSTOM_Blend(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animation2, targetWeight, fadeLength);
+            fixed (char* animationPtr = animation)
+                PInvokeCalls.Animation_CUSTOM_Blend(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)animationPtr, targetWeight, fadeLength);
         }
 		
 		/// <summary>
@@ -337,9 +337,9 @@ namespace UnityEngineProxy
 		
 		public static unsafe object MonoBehaviour_CUSTOM_StartCoroutine(object self, string methodName, object paramValue)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(paramValue);
-                object result = WinRTBridge.GCHandledObjects.GCHandleToObject(PInvokeCalls.MonoBehaviour_CUSTOM_StartCoroutine(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle));
+                object result = WinRTBridge.GCHandledObjects.GCHandleToObject(PInvokeCalls.MonoBehaviour_CUSTOM_StartCoroutine(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle));
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
                 return result;
             }
@@ -411,54 +411,54 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe void Component_CUSTOM_SendMessageUpwards(object self, string methodName, object paramValue, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(paramValue);
-                PInvokeCalls.Component_CUSTOM_SendMessageUpwards(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.Component_CUSTOM_SendMessageUpwards(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
 		
 		public static unsafe void Component_CUSTOM_SendMessage(object self, string methodName, object paramValue, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(paramValue);
-                PInvokeCalls.Component_CUSTOM_SendMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.Component_CUSTOM_SendMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
 		
 		public static unsafe void Component_CUSTOM_BroadcastMessage(object self, string methodName, object parameter, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(parameter);
-                PInvokeCalls.Component_CUSTOM_BroadcastMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.Component_CUSTOM_BroadcastMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
 		
 		public static unsafe void GameObject_CUSTOM_SendMessageUpwards(object self, string methodName, object paramValue, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(paramValue);
-                PInvokeCalls.GameObject_CUSTOM_SendMessageUpwards(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.GameObject_CUSTOM_SendMessageUpwards(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
 		
 		public static unsafe void GameObject_CUSTOM_SendMessage(object self, string methodName, object paramValue, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(paramValue);
-                PInvokeCalls.GameObject_CUSTOM_SendMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.GameObject_CUSTOM_SendMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
 		
 		public static unsafe void GameObject_CUSTOM_BroadcastMessage(object self, string methodName, object parameter, int options)
         {
-            fixed (char* methodName2 = methodName) {
+            fixed (char* methodNamePtr = methodName) {
                 long gchandle = WinRTBridge.GCHandledObjects.ObjectToGCHandle(parameter);
-                PInvokeCalls.GameObject_CUSTOM_BroadcastMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodName2, gchandle, options);
+                PInvokeCalls.GameObject_CUSTOM_BroadcastMessage(self != null ? ((UnityEngine.Object)self).m_CachedPtr : IntPtr.Zero, (IntPtr)methodNamePtr, gchandle, options);
                 WinRTBridge.GCHandledObjects.FreeGCHandledObject(gchandle);
             }
         }
@@ -516,14 +516,14 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe bool PlayerPrefs_CUSTOM_TrySetFloat(string key, float paramValue)
         {
-            fixed (char* key2 = key)
-                return PInvokeCalls.PlayerPrefs_CUSTOM_TrySetFloat((IntPtr)key2, paramValue);
+            fixed (char* keyPtr = key)
+                return PInvokeCalls.PlayerPrefs_CUSTOM_TrySetFloat((IntPtr)keyPtr, paramValue);
         }
 		
 		public static unsafe float PlayerPrefs_CUSTOM_GetFloat(string key, float defaultValue)
         {
-            fixed (char* key2 = key)
-                return PInvokeCalls.PlayerPrefs_CUSTOM_GetFloat((IntPtr)key2, defaultValue);
+            fixed (char* keyPtr = key)
+                return PInvokeCalls.PlayerPrefs_CUSTOM_GetFloat((IntPtr)keyPtr, defaultValue);
         }
 		
 		public static float Joint2D_CUSTOM_INTERNAL_CALL_GetReactionTorque(object self, float timeStep)
@@ -552,9 +552,9 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe object PlayerPrefs_CUSTOM_GetString(string key, string defaultValue)
         {
-            fixed (char* key2 = key)
-                fixed (char* defaultValue2 = defaultValue)
-                    return PInvokeCalls.PlayerPrefs_CUSTOM_GetString((IntPtr)key2, (IntPtr)defaultValue2) ?? "";
+            fixed (char* keyPtr = key)
+                fixed (char* defaultValuePtr = defaultValue)
+                    return PInvokeCalls.PlayerPrefs_CUSTOM_GetString((IntPtr)keyPtr, (IntPtr)defaultValuePtr) ?? "";
         }
 		
 		/// <summary>
@@ -606,30 +606,30 @@ namespace UnityEngineProxy
 		/// </summary>
 		public static unsafe IntPtr AndroidJNI_CUSTOM_GetMethodID(IntPtr clazz, string name, string sig)
         {
-            fixed (char* name2 = name)
-                fixed (char* sig2 = sig)
-                    return PInvokeCalls.AndroidJNI_CUSTOM_GetMethodID(clazz, (IntPtr)name2, (IntPtr)sig2);
+            fixed (char* namePtr = name)
+                fixed (char* sigPtr = sig)
+                    return PInvokeCalls.AndroidJNI_CUSTOM_GetMethodID(clazz, (IntPtr)namePtr, (IntPtr)sigPtr);
         }
 		
 		public static unsafe IntPtr AndroidJNI_CUSTOM_GetFieldID(IntPtr clazz, string name, string sig)
         {
-            fixed (char* name2 = name)
-                fixed (char* sig2 = sig)
-                    return PInvokeCalls.AndroidJNI_CUSTOM_GetFieldID(clazz, (IntPtr)name2, (IntPtr)sig2);
+            fixed (char* namePtr = name)
+                fixed (char* sigPtr = sig)
+                    return PInvokeCalls.AndroidJNI_CUSTOM_GetFieldID(clazz, (IntPtr)namePtr, (IntPtr)sigPtr);
         }
 		
 		public static unsafe IntPtr AndroidJNI_CUSTOM_GetStaticMethodID(IntPtr clazz, string name, string sig)
         {
-            fixed (char* name2 = name)
-                fixed (char* sig2 = sig)
-                    return PInvokeCalls.AndroidJNI_CUSTOM_GetStaticMethodID(clazz, (IntPtr)name2, (IntPtr)sig2);
+            fixed (char* namePtr = name)
+                fixed (char* sigPtr = sig)
+                    return PInvokeCalls.AndroidJNI_CUSTOM_GetStaticMethodID(clazz, (IntPtr)namePtr, (IntPtr)sigPtr);
         }
 		
 		public static unsafe IntPtr AndroidJNI_CUSTOM_GetStaticFieldID(IntPtr clazz, string name, string sig)
         {
-            fixed (char* name2 = name)
-                fixed (char* sig2 = sig)
-                    return PInvokeCalls.AndroidJNI_CUSTOM_GetStaticFieldID(clazz, (IntPtr)name2, (IntPtr)sig2);
+            fixed (char* namePtr = name)
+                fixed (char* sigPtr = sig)
+                    return PInvokeCalls.AndroidJNI_CUSTOM_GetStaticFieldID(clazz, (IntPtr)namePtr, (IntPtr)sigPtr);
         }
     }
 }
